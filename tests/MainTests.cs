@@ -6,14 +6,13 @@ using Xunit;
 
 public class MainTests
 {
-    static Main Calculate(Main form, string rt, string ra, string jx, string q)
+    static void Calculate(Main form, string rt, string ra, string jx, string q)
     {
         form.Controls["TextBox1"].Text = rt;
         form.Controls["TextBox3"].Text = ra;
         form.Controls["TextBox4"].Text = jx;
         form.Controls["TextBox9"].Text = q;
         ((Button)form.Controls["Enter_"]).PerformClick();
-        return form;
     }
 
     [Fact]
