@@ -366,10 +366,12 @@ namespace Match_Loss_calculator
 
         private void Enter_Click(object sender, EventArgs e)
         {
-            RT = Convert.ToSingle(TextBox1.Text);
-            RA = Convert.ToSingle(TextBox3.Text);
-            jX = Convert.ToSingle(TextBox4.Text);
-            Qu = Convert.ToSingle(TextBox9.Text);
+            if (!float.TryParse(TextBox1.Text, out RT) || !float.TryParse(TextBox3.Text, out RA)
+                || !float.TryParse(TextBox4.Text, out jX) || !float.TryParse(TextBox9.Text, out Qu))
+            {
+                MessageBox.Show("Please type a number in each box.", Text);
+                return;
+            }
             if (Qu <= 1) Qu = 1;
             if (RA <= 0) RA = .001f;
             jX = Math.Abs(jX);
@@ -396,6 +398,7 @@ namespace Match_Loss_calculator
             TextBox6.Text = transf.ToString();
             TextBox7.Text = delta.ToString();
             eta = (float)(10000 * (1 - delta / Qu));
+            if (eta < 0) eta = 0;
             eta1 = (Math.Truncate(eta) / 100).ToString();
             TextBox5.Text = eta1 + " %  ";
             Pow1 = (float)(1000 * (1 - eta / 10000));

@@ -59,13 +59,35 @@ public class MainTests
     }
 
     [Fact]
-    public void QAtOrBelowOneIsTakenAsOne()
+    public void QAtOrBelowOneIsTakenAsOneAndEfficiencyStopsAtZero()
     {
         using (Main form = new Main())
         {
             form.Show();
-            Calculate(form, "50", "10", "0", "0");
-            Assert.Equal("-100 %  ", form.Controls["TextBox5"].Text);
+            Calculate(form, "50", "10", "0", "-5");
+            Assert.Equal("0 %  ", form.Controls["TextBox5"].Text);
+            Assert.Equal("-Infinity dB  ", form.Controls["TextBox11"].Text);
+            Assert.Equal("100 W      ", form.Controls["TextBox10"].Text);
+        }
+    }
+
+    [Fact]
+    public void EnterWithAnEmptyBoxShowsAMessageAndKeepsTheForm()
+    {
+        using (Main form = new Main())
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            form.Show();
+            Form message = null;
+            timer.Tick += (sender, e) =>
+            {
+                message = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open != form);
+                if (message != null) message.Close();
+            };
+            timer.Start();
+            Calculate(form, "", "50", "0", "100");
+            Assert.NotNull(message);
+            Assert.Equal("%  ", form.Controls["TextBox5"].Text);
         }
     }
 
