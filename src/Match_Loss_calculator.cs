@@ -397,12 +397,12 @@ namespace Match_Loss_calculator
             if (transf < 1) delta = 1.005f;
             TextBox6.Text = transf.ToString();
             TextBox7.Text = delta.ToString();
-            eta = (float)(10000 * (1 - delta / Qu));
+            eta = 10000 * (1 - delta / Qu);
             if (eta < 0) eta = 0;
             eta1 = (Math.Truncate(eta) / 100).ToString();
             TextBox5.Text = eta1 + " %  ";
-            Pow1 = (float)(1000 * (1 - eta / 10000));
-            Pow2 = (float)(1500 * (1 - eta / 10000));
+            Pow1 = 1000 * (1 - eta / 10000);
+            Pow2 = 1500 * (1 - eta / 10000);
             Loss = (float)(100 * 10 * Math.Log10(eta / 10000));
             Loss = (float)(Math.Truncate(Loss) / 100);
             Loss1 = Loss.ToString();
