@@ -419,7 +419,7 @@ namespace Match_Loss_calculator
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Match_Loss_calculator.My.MyProject.Forms.AboutBox1.Show();
+            My.MyProject.Forms.AboutBox1.Show();
         }
     }
 }
